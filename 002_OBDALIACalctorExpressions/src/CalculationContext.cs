@@ -60,8 +60,6 @@ namespace OBDALIA.Calctor.Expressions
 			if (writer == null) throw new ArgumentNullException("writer");
 			if (reader == null) throw new ArgumentNullException("reader");
 
-			ValueFormatter formatter = FormatValue;
-
 			writer.StartDocument();
 
 			string line;
@@ -69,52 +67,49 @@ namespace OBDALIA.Calctor.Expressions
 			{
 				writer.StartLine();
 
+				// A blank line writes nothing more.
 				var text = line.Trim();
-				if (text.Length == 0)
+				if (text.Length > 0)
 				{
-				}
-				else if (text[0] == '#')
-				{
-					writer.WriteComment(line);
-				}
-				else
-				{
-					Expression expression = null;
-					try
-					{
-						expression = new Parser(this).Parse(line);
-					}
-					catch (ParseException exception)
-					{
-						writer.WriteInvalidExpression(line, exception);
-					}
-
-					if (expression != null)
-					{
-						expression.WriteTo(writer);
-
-						// An equation with a variable on the left assigns, so its value is the
-						// result. Any other equation compares both sides as they are printed.
-						var equation = expression as Equation;
-						if (equation == null || equation.LeftNode is Variable)
-						{
-							writer.WriteResult(expression.Evaluate(this), formatter);
-						}
-						else
-						{
-							var leftValue = equation.LeftNode.Evaluate(this);
-							var rightValue = equation.RightNode.Evaluate(this);
-
-							if (leftValue.HasValue && rightValue.HasValue) writer.WriteResult(formatter(leftValue.Value) == formatter(rightValue.Value));
-							else writer.WriteUnknownResult();
-						}
-					}
+					if (text[0] == '#') writer.WriteComment(line);
+					else RunLine(writer, line);
 				}
 
 				writer.EndLine();
 			}
 
 			writer.EndDocument();
+		}
+
+		private void RunLine(ICalctorWriter writer, string line)
+		{
+			Expression expression;
+			try
+			{
+				expression = new Parser(this).Parse(line);
+			}
+			catch (ParseException exception)
+			{
+				writer.WriteInvalidExpression(line, exception);
+				return;
+			}
+
+			expression.WriteTo(writer);
+
+			// An equation with a variable on the left assigns, so its value is the result. Any
+			// other equation compares both sides as they are printed.
+			var equation = expression as Equation;
+			if (equation == null || equation.LeftNode is Variable)
+			{
+				writer.WriteResult(expression.Evaluate(this), FormatValue);
+				return;
+			}
+
+			var leftValue = equation.LeftNode.Evaluate(this);
+			var rightValue = equation.RightNode.Evaluate(this);
+
+			if (leftValue.HasValue && rightValue.HasValue) writer.WriteResult(FormatValue(leftValue.Value) == FormatValue(rightValue.Value));
+			else writer.WriteUnknownResult();
 		}
 	}
 }

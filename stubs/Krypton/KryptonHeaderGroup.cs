@@ -29,15 +29,7 @@ namespace ComponentFactory.Krypton.Toolkit {
             Controls.Add(fHeader);
             fValuesPrimary = new HeaderValues(fHeading);
             fButtonSpecs = new ButtonSpecCollection(fHeader);
-            KryptonManager.GlobalPaletteChanged += HandlerGlobalPaletteChanged;
-            HandlerGlobalPaletteChanged(null, EventArgs.Empty);
-        }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing) {
-                KryptonManager.GlobalPaletteChanged -= HandlerGlobalPaletteChanged;
-            }
-            base.Dispose(disposing);
+            KryptonManager.Track(this, HandlerGlobalPaletteChanged);
         }
 
         void HandlerGlobalPaletteChanged(object sender, EventArgs e) {

@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit {
     public enum PaletteModeManager {
@@ -36,6 +37,16 @@ namespace ComponentFactory.Krypton.Toolkit {
                     handler(null, EventArgs.Empty);
                 }
             }
+        }
+
+        /// <summary>
+        /// Applies the palette to a control now and each time it changes, until the control is
+        /// disposed.
+        /// </summary>
+        internal static void Track(Control control, EventHandler apply) {
+            GlobalPaletteChanged += apply;
+            control.Disposed += (sender, e) => GlobalPaletteChanged -= apply;
+            apply(null, EventArgs.Empty);
         }
 
         internal static Color HeaderBackColor {

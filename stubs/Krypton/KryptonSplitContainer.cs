@@ -15,15 +15,7 @@ namespace ComponentFactory.Krypton.Toolkit {
         public KryptonSplitContainer() {
             base.Panel1.Controls.Add(fPanel1);
             base.Panel2.Controls.Add(fPanel2);
-            KryptonManager.GlobalPaletteChanged += HandlerGlobalPaletteChanged;
-            HandlerGlobalPaletteChanged(null, EventArgs.Empty);
-        }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing) {
-                KryptonManager.GlobalPaletteChanged -= HandlerGlobalPaletteChanged;
-            }
-            base.Dispose(disposing);
+            KryptonManager.Track(this, HandlerGlobalPaletteChanged);
         }
 
         void HandlerGlobalPaletteChanged(object sender, EventArgs e) {
