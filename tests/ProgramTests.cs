@@ -112,7 +112,7 @@ public class ProgramTests {
 
     static void Type(FormCalctor form, string text) {
         Get<TextBox>(form, "fTextBoxInput").Text = text;
-        Pump(400);
+        Pump(600);
     }
 
     static string TempFile(string extension) {
