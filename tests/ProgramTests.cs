@@ -287,6 +287,24 @@ public class ProgramTests {
     }
 
     [Fact]
+    public void WebSiteThatCannotBeOpenedShowsTheErrorBoxOverTheWindow() {
+        WithForm(form => {
+            string text = null, caption = null;
+            Form owner = null;
+            WhenDialogShows(dialog => {
+                text = Get<string>(dialog, "msgbox_text");
+                caption = dialog.Text;
+                owner = dialog.Owner;
+                Click(dialog, "OK");
+            });
+            Get<ToolStripMenuItem>(form, "fMenuItemWebsites").DropDownItems[0].PerformClick();
+            Assert.Equal("Couldn't open the selected website.", text);
+            Assert.Equal(form.Text, caption);
+            Assert.Same(form, owner);
+        });
+    }
+
+    [Fact]
     public void ShowHideHelpCollapsesTheHelpRegion() {
         WithForm(form => {
             KryptonSplitContainer split = Get<KryptonSplitContainer>(form, "fSplitContainerContentHelp");

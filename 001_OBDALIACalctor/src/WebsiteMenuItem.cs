@@ -26,9 +26,9 @@ namespace OBDALIA.Calctor {
                 Process.Start(fUrl);
             }
             catch {
-                // Assumes the item sits on a ToolStrip hosted by a form, whose title captions the
-                // error box.
-                Form form = Owner.FindForm();
+                // The item sits on the drop-down of a menu item whose ToolStrip a form hosts; that
+                // form's title captions the error box.
+                Form form = OwnerItem.Owner.FindForm();
                 MessageBox.Show(form, "Couldn't open the selected website.", form.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
