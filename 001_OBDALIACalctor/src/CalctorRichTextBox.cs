@@ -23,7 +23,7 @@ namespace OBDALIA.Calctor {
                         // focused control. Returning true suppresses the output box's own
                         // handling.
                         fInputTextBox.Focus();
-                        Utils.SendMessage(fInputTextBox.Handle, m.Msg, m.WParam.ToInt32(), m.LParam.ToInt32());
+                        Utils.SendMessage(fInputTextBox.Handle, m.Msg, m.WParam, m.LParam);
                         return true;
                 }
             }

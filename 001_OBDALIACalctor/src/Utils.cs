@@ -15,7 +15,7 @@ namespace OBDALIA.Calctor {
     /// </summary>
     static class Utils {
         [DllImportAttribute("USER32.DLL")]
-        internal static extern int SendMessage(IntPtr handle, int message, int wParam, int lParam);
+        internal static extern int SendMessage(IntPtr handle, int message, IntPtr wParam, IntPtr lParam);
 
         /// <summary>
         /// Names are tried in the order given, so earlier names win over later ones. Returns null
@@ -107,7 +107,7 @@ namespace OBDALIA.Calctor {
                 throw new ArgumentNullException("control");
             }
             if (control.IsHandleCreated) {
-                SendMessage(control.Handle, 0x000B, 0, 0);
+                SendMessage(control.Handle, 0x000B, IntPtr.Zero, IntPtr.Zero);
             }
         }
 
@@ -116,7 +116,7 @@ namespace OBDALIA.Calctor {
                 throw new ArgumentNullException("control");
             }
             if (control.IsHandleCreated) {
-                SendMessage(control.Handle, 0x000B, 1, 0);
+                SendMessage(control.Handle, 0x000B, new IntPtr(1), IntPtr.Zero);
                 // Repaints the control and its children so changes made while suspended become
                 // visible.
                 control.Invalidate(true);
