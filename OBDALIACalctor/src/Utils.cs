@@ -28,8 +28,8 @@ namespace OBDALIA.Calctor {
             if (fontNames.Length == 0) {
                 return null;
             }
-            using (InstalledFontCollection fic = new InstalledFontCollection()) {
-                FontFamily[] families = fic.Families;
+            using (InstalledFontCollection fontCollection = new InstalledFontCollection()) {
+                FontFamily[] families = fontCollection.Families;
                 foreach (string fontName in fontNames) {
                     foreach (FontFamily candidate in families) {
                         // The comparison follows the current culture and ignores case.

@@ -85,18 +85,18 @@ namespace OBDALIA.Calctor
         /// <returns>The GCD between the two passed numbers</returns>
 		public static long Gcd(long x, long y)
 		{
-			long t2 = y;
+			long tmp = y;
 
 			// A non-positive x ends the loop at once and y is returned unchanged, so Gcd(0, 5) =
 			// 5.
 			while (x > 0)
 			{
-				t2 = x;
+				tmp = x;
 				x = y % x;
-				y = t2;
+				y = tmp;
 			}
 
-			return t2;
+			return tmp;
 		}
 	}
 }
