@@ -214,8 +214,8 @@ namespace OBDALIA.Calctor
                             // the context menu.
                             ToolStripMenuItem snippetsMenu = new ToolStripMenuItem(title);
                             ToolStripMenuItem snippetsCtxMenu = new ToolStripMenuItem(title);
-                            ToolStripItemCollection sni = snippetsMenu.DropDown.Items;
-                            ToolStripItemCollection csi = snippetsCtxMenu.DropDown.Items;
+                            ToolStripItemCollection categoryMenuItems = snippetsMenu.DropDown.Items;
+                            ToolStripItemCollection categoryCtxMenuItems = snippetsCtxMenu.DropDown.Items;
 
                             foreach (XPathNavigator snippetNav in categoryNav.SelectChildren(XPathNodeType.Element))
                             {
@@ -237,9 +237,9 @@ namespace OBDALIA.Calctor
                                         // any of these may be empty.
                                         if (value.Length > 0)
                                         {
-                                            sni.Add(new SnippetMenuItem(
+                                            categoryMenuItems.Add(new SnippetMenuItem(
                                                 fTextBoxInput, title, value));
-                                            csi.Add(new SnippetMenuItem(
+                                            categoryCtxMenuItems.Add(new SnippetMenuItem(
                                                 fTextBoxInput, title, value));
                                         }
                                         else
@@ -248,15 +248,15 @@ namespace OBDALIA.Calctor
                                             string suffix = snippetNav.GetAttribute("suffix", "");
                                             string def = snippetNav.GetAttribute("default", "");
 
-                                            sni.Add(new SnippetMenuItem(fTextBoxInput, title, prefix, suffix, def));
-                                            csi.Add(new SnippetMenuItem(fTextBoxInput, title, prefix, suffix, def));
+                                            categoryMenuItems.Add(new SnippetMenuItem(fTextBoxInput, title, prefix, suffix, def));
+                                            categoryCtxMenuItems.Add(new SnippetMenuItem(fTextBoxInput, title, prefix, suffix, def));
                                         }
                                         break;
                                         
                                     case "separator":
                                         
-                                        sni.Add(new ToolStripSeparator());
-                                        csi.Add(new ToolStripSeparator());
+                                        categoryMenuItems.Add(new ToolStripSeparator());
+                                        categoryCtxMenuItems.Add(new ToolStripSeparator());
                                         break;
                                 }
                             }
@@ -546,7 +546,7 @@ namespace OBDALIA.Calctor
                 dialog.ShowDialog(this, fSettings);
                 // This is a reference comparison. The options dialog may assign a new Font to the
                 // settings, and only then is the input box's font replaced.
-                if ((object)fFontInput != (object)fSettings.InputFont)
+                if (fFontInput != fSettings.InputFont)
                 {
                     fFontInput = fSettings.InputFont;
                     fTextBoxInput.Font = fFontInput;
